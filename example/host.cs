@@ -8,6 +8,7 @@ using UnityEngine;
 
 public static class host {
 
+	// Loads the scene at the end of one frame and runs its first frame.
 	public static void start(string scene){
 		scenes.register();
 		Input.held = false;
@@ -15,6 +16,7 @@ public static class host {
 			Application.LoadLevel(0);
 		else
 			Application.LoadLevel(scene);
+		Engine.Frame();
 		Engine.Frame();
 	}
 
@@ -44,7 +46,7 @@ public static class host {
 	}
 
 	static string f(float v){
-		return v.ToString("0.##", CultureInfo.InvariantCulture);
+		return (Math.Round(v, 2) + 0.0).ToString("0.##", CultureInfo.InvariantCulture);
 	}
 
 	// The scene, the main camera's x, the orientation, then each object with a sprite or a text that a camera

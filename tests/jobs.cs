@@ -105,7 +105,7 @@ public class jobs {
 	public void slot_round_gives_points_and_time_for_three_countdowns(){
 		play("bettingscenee", 100);
 		host.click(0, 0);
-		int start = Engine.frameCount;
+		int start = Time.frameCount;
 		float light = find("lights").GetComponent<SpriteRenderer>().color.a;
 		host.wait(1);
 		Assert.NotEqual(light, find("lights").GetComponent<SpriteRenderer>().color.a);
@@ -118,7 +118,7 @@ public class jobs {
 		Engine.Frame();
 		Assert.Equal("5", text("score"));
 		string[] shown = text("maintimer").Split(':');
-		Assert.InRange(int.Parse(shown[0]) * 60 + int.Parse(shown[1]), 79 - (Engine.frameCount - start) / 30, 80 - (Engine.frameCount - start) / 30);
+		Assert.InRange(int.Parse(shown[0]) * 60 + int.Parse(shown[1]), 79 - (Time.frameCount - start) / 30, 80 - (Time.frameCount - start) / 30);
 		Assert.True(find("background").transform.eulerAngles.z < 0);
 		Assert.Equal("SlotsMachine", scene);
 	}
@@ -140,10 +140,10 @@ public class jobs {
 	public void main_timer_end_opens_exit_scene_showing_the_score(){
 		play("bettingscenee", 100);
 		host.click(0, 0);
-		int start = Engine.frameCount;
+		int start = Time.frameCount;
 		countdowns();
 		until(() => scene != "SlotsMachine", 90);
-		Assert.InRange((Engine.frameCount - start) / 30f, 79.5f, 80.5f);
+		Assert.InRange((Time.frameCount - start) / 30f, 79.5f, 80.5f);
 		Assert.Equal("ExitScene", scene);
 		Engine.Frame();
 		Assert.Equal("5", text("score"));

@@ -10,7 +10,6 @@ namespace UnityEngine {
 
 	public static class Engine {
 		public static readonly List<(string name, Action build)> scenes = new List<(string name, Action build)>();
-		public static int frameCount;
 		internal static readonly List<GameObject> destroyed = new List<GameObject>();
 		internal static int load = -1;
 		static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
@@ -43,7 +42,7 @@ namespace UnityEngine {
 
 		internal static void start(MonoBehaviour owner, IEnumerator steps) {
 			if (steps.MoveNext())
-				coroutines.Add((owner, steps, frameCount));
+				coroutines.Add((owner, steps, Time.frameCount));
 		}
 
 		static void kill(GameObject g) {
@@ -84,7 +83,7 @@ namespace UnityEngine {
 
 			each("Update");
 			foreach ((MonoBehaviour owner, IEnumerator steps, int frame) c in coroutines.ToList())
-				if (c.frame != frameCount && !(c.owner && c.steps.MoveNext()))
+				if (c.frame != Time.frameCount && !(c.owner && c.steps.MoveNext()))
 					coroutines.Remove(c);
 
 			foreach (GameObject g in destroyed)
@@ -102,14 +101,15 @@ namespace UnityEngine {
 			}
 			GameObject.all.RemoveAll(g => g.destroyed);
 			Input.was = Input.held;
-			frameCount++;
+			Time.frameCount++;
 		}
 	}
 
 	// Each frame is 1/30 s, the rate the game asks for; time follows the frames, not the wall clock.
 	public static class Time {
+		public static int frameCount { get; internal set; }
 		public static float deltaTime => 1f / 30;
-		public static float realtimeSinceStartup => Engine.frameCount / 30f;
+		public static float realtimeSinceStartup => frameCount / 30f;
 	}
 
 	// The host sets the mouse: where it is, and whether the left button is held.
