@@ -36,7 +36,7 @@ namespace UnityEngine {
 
 		static void each(string message) {
 			foreach (MonoBehaviour b in all<MonoBehaviour>())
-				if (b && b.enabled && started.Contains(b))
+				if (b.enabled && started.Contains(b))
 					send(b, message);
 		}
 
@@ -92,6 +92,7 @@ namespace UnityEngine {
 			if (load >= 0) {
 				foreach (GameObject g in GameObject.all)
 					g.destroyed = true;
+				started.Clear();
 				coroutines.Clear();
 				touching.Clear();
 				Application.loadedLevelName = scenes[load].name;
