@@ -149,12 +149,12 @@ public class CoinSceneController : MonoBehaviour {
 						print ("object clicked " + hitt.collider.gameObject.name);
 					}
 
-					if( hitt.collider.gameObject.name == "back-arrow" && movingleft == false){
+					if( hitt.collider.gameObject.name == "back-arrow" && movingleft == false && movingright == false){
 						leftclicked = true;
 						print ("object clicked " + hitt.collider.gameObject.name);
 					}
 
-					if( hitt.collider.gameObject.name == "next-arrow" && movingright == false ){
+					if( hitt.collider.gameObject.name == "next-arrow" && movingright == false && movingleft == false ){
 						rightclicked = true;
 						print ("object clicked " + hitt.collider.gameObject.name);
 					}

@@ -52,7 +52,7 @@ public class CreateCoinsScript : MonoBehaviour {
 			Transform currTransform  = new GameObject().transform;
 			Transform imageholder = Instantiate(currTransform, new Vector3 (displacement * i, imgplace.position.y , 0), Quaternion.identity) as Transform;
 			imageholder.parent = transform;
-			imageholder.localPosition = new Vector3(displacement*i,imgplace.position.y,0);
+			imageholder.localPosition = new Vector3(displacement*i,imgplace.localPosition.y,0);
 			imageholder.gameObject.AddComponent<SphereCollider>();
 			imageholder.gameObject.name = "Image"+i;
 			imageholder.gameObject.AddComponent<SpriteRenderer>().sprite = alltheimages[i];
@@ -96,7 +96,7 @@ public class CreateCoinsScript : MonoBehaviour {
 			Transform buybuttransform = new GameObject().transform;
 			Transform buybuth = Instantiate(buybuttransform, new Vector3 (displacement*i, buyplace.position.y , 0), Quaternion.identity) as Transform;
 			buybuth.parent = transform;
-			buybuth.localPosition = new Vector3(displacement*i,buyplace.position.y,0);
+			buybuth.localPosition = new Vector3(displacement*i,buyplace.localPosition.y,0);
 			buybuth.gameObject.AddComponent<BoxCollider>();
 			buybuth.GetComponent<BoxCollider>().size = new Vector3(4.39f,1.45f,1f);
 			buybuth.gameObject.AddComponent<butbutscript>();

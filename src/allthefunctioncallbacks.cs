@@ -3,7 +3,7 @@ using UnityEngine;
 public class allthefunctioncallbacks : MonoBehaviour {
 
 	void Start () {
-	PlayerPrefs.SetInt("remainingcoins",2000000);
+	if(!PlayerPrefs.HasKey("remainingcoins"))PlayerPrefs.SetInt("remainingcoins",2000000);
 	}
 	
 	

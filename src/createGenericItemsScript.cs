@@ -82,7 +82,7 @@ public class createGenericItemsScript : MonoBehaviour {
 			newimage=(Instantiate (spriterenden, new Vector3 (moveposition*j,imgplace.position.y, 0), Quaternion.identity) as Transform);
 			newimage.parent=this.transform;
 			// Set after parenting so the offset is relative to this object.
-			newimage.localPosition= new Vector3(moveposition*j,imgplace.position.y,0);
+			newimage.localPosition= new Vector3(moveposition*j,imgplace.localPosition.y,0);
 			newimage.gameObject.name="Image"+j;
 			newimage.gameObject.AddComponent<SpriteRenderer>();
 			newimage.gameObject.GetComponent<SpriteRenderer>().sprite=alltheimages[j];
@@ -129,7 +129,7 @@ public class createGenericItemsScript : MonoBehaviour {
 			Transform clicketrender=new GameObject().transform;
 			clicket=(Instantiate (clicketrender, new Vector3 (moveposition*j,buyplace.position.y, 0), Quaternion.identity) as Transform);
 			clicket.parent=this.transform;
-			clicket.localPosition= new Vector3(moveposition*j,buyplace.position.y,0);
+			clicket.localPosition= new Vector3(moveposition*j,buyplace.localPosition.y,0);
 			clicket.gameObject.AddComponent<BoxCollider>();
 			clicket.gameObject.GetComponent<BoxCollider>().size=new Vector3(4.39f,1.45f,1f);
 			clicket.gameObject.AddComponent<butbutscript>();

@@ -162,11 +162,11 @@ public class genericItemsSceneController : MonoBehaviour {
 			allthefunccallbacks.GetComponent<AllTheGenericItemsCallback>().clickedoncoinsadditem();
 		}
 		
-		if(hit1.collider.gameObject.name=="back-arrow"&&movingleft==false){
+		if(hit1.collider.gameObject.name=="back-arrow"&&movingleft==false&&movingright==false){
 			leftclicked=true;
 			print("object clicked "+hit1.collider.gameObject.name);
 		}
-		if(hit1.collider.gameObject.name=="next-arrow"&&movingright==false){
+		if(hit1.collider.gameObject.name=="next-arrow"&&movingright==false&&movingleft==false){
 			rightclicked=true;
 			print("object clicked "+hit1.collider.gameObject.name);
 		}

@@ -159,11 +159,11 @@ public class genericoptionscenecontroller : MonoBehaviour {
 			allthefunccallbacks.GetComponent<allthegenericoptionscallback>().clickedstore();
 		}
 		
-		if(hit1.collider.gameObject.name=="back-arrow"&&movingleft==false){
+		if(hit1.collider.gameObject.name=="back-arrow"&&movingleft==false&&movingright==false){
 			leftclicked=true;
 			print("object clicked "+hit1.collider.gameObject.name);
 		}
-		if(hit1.collider.gameObject.name=="next-arrow"&&movingright==false){
+		if(hit1.collider.gameObject.name=="next-arrow"&&movingright==false&&movingleft==false){
 			rightclicked=true;
 			print("object clicked "+hit1.collider.gameObject.name);
 		}

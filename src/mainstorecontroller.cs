@@ -164,12 +164,12 @@ public class mainstorecontroller : MonoBehaviour {
                     func_callbacks.GetComponent<allthefunctioncallbacks>().clickedoncoinsadditem();
                 }
 
-                if (hit1.collider.gameObject.name == "back-arrow" && !movingleft)
+                if (hit1.collider.gameObject.name == "back-arrow" && !movingleft && !movingright)
                 {
                     leftclicked = true;
                     print("object clicked " + hit1.collider.gameObject.name);
                 }
-                if (hit1.collider.gameObject.name == "next-arrow" && !movingright)
+                if (hit1.collider.gameObject.name == "next-arrow" && !movingright && !movingleft)
                 {
                     rightclicked = true;
                     print("object clicked " + hit1.collider.gameObject.name);

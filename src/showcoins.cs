@@ -25,7 +25,7 @@ public class showcoins : MonoBehaviour {
     public void showremainingcoins() {
         startingcoins = PlayerPrefs.GetInt("remainingcoins");
         print(startingcoins);
-        if (startingcoins != 0)
+        if (PlayerPrefs.HasKey("remainingcoins"))
         {
             setcoins(startingcoins);
 

@@ -186,6 +186,8 @@ public class jobs {
 
 	[Fact]
 	public void main_store_sets_coins_pages_and_opens_the_options(){
+		play("main store scene", 30);
+		Assert.Equal(30, coins);
 		play("main store scene");
 		Assert.Equal(2000000, coins);
 		host.click(4, -4);
@@ -215,6 +217,24 @@ public class jobs {
 		Assert.Equal(10, Camera.main.transform.position.x, 1);
 	}
 
+	// The other arrow, tapped while the camera still slides to the last page, is let go; the arrows still page.
+	[Fact]
+	public void arrows_finish_a_page_move_before_the_other_arrow(){
+		foreach (string from in new[] { "buy coins scene", "generic options scene", "main store scene", "generic items scene" }){
+			play(from, 100);
+			host.click(4, -4);
+			host.wait(4);
+			host.click(4, -4);
+			host.wait(0.5f);
+			host.click(-4, -4);
+			host.wait(4);
+			Assert.Equal(20, Camera.main.transform.position.x, 0);
+			host.click(-4, -4);
+			host.wait(4);
+			Assert.Equal(10, Camera.main.transform.position.x, 0);
+		}
+	}
+
 	[Fact]
 	public void coins_plus_icon_opens_the_coin_shop(){
 		foreach (string from in new[] { "main store scene", "generic options scene", "generic items scene" }){
@@ -242,6 +262,9 @@ public class jobs {
 		host.click(0, -2.5f);
 		Assert.Equal(410, coins);
 		Assert.False(dimmed("Buy 1 generic items scene"));
+		play("generic items scene", 50);
+		host.click(0, -2.5f);
+		Assert.Equal("0", text("coins"));
 	}
 
 	[Fact]
