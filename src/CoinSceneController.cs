@@ -34,7 +34,7 @@ public class CoinSceneController : MonoBehaviour {
 		totalposset = true;
 		allthecampositions = new float[number];
 		for(int i =0 ; i< number; i++){
-			allthecampositions[i] = 10f * (float)i;
+			allthecampositions[i] = 10f * i;
 		}
 
 	}

@@ -44,8 +44,8 @@ public class DragRigidBody2D : MonoBehaviour {
 				if (!springJoint)
 				{
 					GameObject go = new GameObject("Rigidbody2D Dragger");
-					Rigidbody2D body = go.AddComponent<Rigidbody2D>() as Rigidbody2D;
-					springJoint = go.AddComponent<SpringJoint2D>() as SpringJoint2D;
+					Rigidbody2D body = go.AddComponent<Rigidbody2D>();
+					springJoint = go.AddComponent<SpringJoint2D>();
 					body.isKinematic = true;
 				}
 				

@@ -117,7 +117,7 @@ public class createGenericItemsScript : MonoBehaviour {
 			text2.GetComponent<TextMesh>().characterSize=0.1f;
 			text2.GetComponent<TextMesh>().fontSize=font_size;
 			text2.GetComponent<TextMesh>().font=char_font;
-			text2.GetComponent<TextMesh>().color=new Color(0.80784315f,0.59607846f,0.22745098f);
+			text2.GetComponent<TextMesh>().color=new Color(206f/255f,152f/255f,58f/255f);
 			text2.GetComponent<MeshRenderer>().material=font_mat;
 			// Concatenating with an empty string turns the int price into text.
 			text2.GetComponent<TextMesh>().text=""+allthetext2[j];
@@ -137,7 +137,7 @@ public class createGenericItemsScript : MonoBehaviour {
 			clicket.gameObject.GetComponent<butbutscript>().buttonnumber=j;
 			// The name doubles as the PlayerPrefs key, so a saved purchase is tracked per item
 			// index and per loaded level, e.g. "Buy 2 " plus the level name.
-			clicket.gameObject.name="Buy "+j+" "+Application.loadedLevelName.ToString();
+			clicket.gameObject.name="Buy "+j+" "+Application.loadedLevelName;
 			clicket.gameObject.AddComponent<SpriteRenderer>().sprite=buy_button;
 			// Rebuyable items stay enabled whatever is saved.
 			if(canbuyagain[j])

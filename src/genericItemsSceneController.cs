@@ -49,7 +49,7 @@ public class genericItemsSceneController : MonoBehaviour {
 		allthecampositions = new float[number];
 		for(int i=0;i<number;i++)
 		{
-			allthecampositions[i]=(10)*i;
+			allthecampositions[i]=10*i;
 		}
 	}
 	

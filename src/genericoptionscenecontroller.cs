@@ -35,7 +35,7 @@ public class genericoptionscenecontroller : MonoBehaviour {
 		allthecampositions = new float[number];
 		for(int i=0;i<number;i++)
 		{
-			allthecampositions[i]=(10)*i;
+			allthecampositions[i]=10*i;
 		}
 	}
 	
