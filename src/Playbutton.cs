@@ -35,13 +35,11 @@ public class Playbutton : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0))
 		{
 			Debug.Log("mouse touch");
-			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			RaycastHit2D hit;
-			hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero);
 			
  
 			
-			if(Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero)){
+			if(hit){
 				
 				
 				if(hit.collider.tag == "play"){

@@ -23,7 +23,6 @@ public class scrolling : MonoBehaviour {
 
         if(transform.position.y<-37){
             Vector3 temp = transform.position;
-            temp = transform.position;
             temp.y = 37;
             temp.z = -0.1f;
             temp.x = -2.82f;
@@ -31,7 +30,6 @@ public class scrolling : MonoBehaviour {
         }
        if(transform.position.y>38){
            Vector3 temp= transform.position;
-            temp = transform.position;
             temp.y = -36.1f;
             temp.z = -0.1f;
             temp.x = -2.82f;

@@ -27,7 +27,6 @@ public class scrolling2 : MonoBehaviour {
         if (transform.position.y < -37)
         {
             Vector3 temp = transform.position;
-            temp = transform.position;
             temp.y = 37;
             temp.z = -0.1f;
             transform.position = temp;
@@ -35,7 +34,6 @@ public class scrolling2 : MonoBehaviour {
         if (transform.position.y > 38)
         {
             Vector3 temp = transform.position;
-            temp = transform.position;
             temp.y = -36.1f;
             temp.z = -0.1f;
             transform.position = temp;
