@@ -49,18 +49,18 @@ public class CreateCoinsScript : MonoBehaviour {
 		bool[] canbaughtagain = null;
 		for (int i = 0; i < totalNoOfSprites; i++) {
 
-			Transform currTransform  = new GameObject().transform;
-			Transform imageholder = Instantiate(currTransform, new Vector3 (displacement * i, imgplace.position.y , 0), Quaternion.identity) as Transform;
+			Transform imagetemplate  = new GameObject().transform;
+			Transform imageholder = Instantiate(imagetemplate, new Vector3 (displacement * i, imgplace.position.y , 0), Quaternion.identity) as Transform;
 			imageholder.parent = transform;
 			imageholder.localPosition = new Vector3(displacement*i,imgplace.localPosition.y,0);
 			imageholder.gameObject.AddComponent<SphereCollider>();
 			imageholder.gameObject.name = "Image"+i;
 			imageholder.gameObject.AddComponent<SpriteRenderer>().sprite = alltheimages[i];
 
-			Destroy(currTransform.gameObject);
+			Destroy(imagetemplate.gameObject);
 
-			Transform texttransform = new GameObject().transform;
-			Transform text1holder = Instantiate(texttransform,new Vector3(text1place.transform.localPosition.x ,text1place.transform.localPosition.y,text1place.transform.localPosition.z),Quaternion.identity) as Transform;
+			Transform text1template = new GameObject().transform;
+			Transform text1holder = Instantiate(text1template,new Vector3(text1place.transform.localPosition.x ,text1place.transform.localPosition.y,text1place.transform.localPosition.z),Quaternion.identity) as Transform;
 			text1holder.parent = transform;
 			text1holder.localPosition = new Vector3(displacement*i,text1place.localPosition.y,text1place.localPosition.z);
 			text1holder.gameObject.AddComponent<TextMesh>();
@@ -74,10 +74,10 @@ public class CreateCoinsScript : MonoBehaviour {
 			text1holder.gameObject.name = "Items"+i+"text1";
 
 
-			Destroy(texttransform.gameObject);
+			Destroy(text1template.gameObject);
 
-			Transform texttransform1 = new GameObject().transform;
-			Transform text2holder = Instantiate(texttransform1, new Vector3 (text2place.transform.localPosition.x ,text2place.transform.localPosition.y,text2place.transform.localPosition.z), Quaternion.identity) as Transform;
+			Transform text2template = new GameObject().transform;
+			Transform text2holder = Instantiate(text2template, new Vector3 (text2place.transform.localPosition.x ,text2place.transform.localPosition.y,text2place.transform.localPosition.z), Quaternion.identity) as Transform;
 			text2holder.parent = transform;
 			text2holder.localPosition = new Vector3(displacement*i,text2place.localPosition.y,text2place.localPosition.z);
 			text2holder.gameObject.AddComponent<TextMesh>();
@@ -91,22 +91,22 @@ public class CreateCoinsScript : MonoBehaviour {
 			text2holder.GetComponent<TextMesh>().text = "$"+allthetext2[i];
 			text2holder.gameObject.name = "Items"+i+"text2";
 
-			Destroy(texttransform1.gameObject);
+			Destroy(text2template.gameObject);
 
-			Transform buybuttransform = new GameObject().transform;
-			Transform buybuth = Instantiate(buybuttransform, new Vector3 (displacement*i, buyplace.position.y , 0), Quaternion.identity) as Transform;
-			buybuth.parent = transform;
-			buybuth.localPosition = new Vector3(displacement*i,buyplace.localPosition.y,0);
-			buybuth.gameObject.AddComponent<BoxCollider>();
-			buybuth.GetComponent<BoxCollider>().size = new Vector3(4.39f,1.45f,1f);
-			buybuth.gameObject.AddComponent<butbutscript>();
-			buybuth.GetComponent<butbutscript>().formoney = allthetext2[i];
-			buybuth.GetComponent<butbutscript>().forcoins = allthetext1[i];
-			buybuth.GetComponent<butbutscript>().my_id=alltheitem_ids[i];
-			buybuth.gameObject.name = "Coins "+i;
-			buybuth.gameObject.AddComponent<SpriteRenderer>().sprite = buy_button;
-			buybuth.gameObject.GetComponent<SpriteRenderer>().sortingOrder = 10;
-			Destroy(buybuttransform.gameObject);
+			Transform buybuttontemplate = new GameObject().transform;
+			Transform buybuttonholder = Instantiate(buybuttontemplate, new Vector3 (displacement*i, buyplace.position.y , 0), Quaternion.identity) as Transform;
+			buybuttonholder.parent = transform;
+			buybuttonholder.localPosition = new Vector3(displacement*i,buyplace.localPosition.y,0);
+			buybuttonholder.gameObject.AddComponent<BoxCollider>();
+			buybuttonholder.GetComponent<BoxCollider>().size = new Vector3(4.39f,1.45f,1f);
+			buybuttonholder.gameObject.AddComponent<butbutscript>();
+			buybuttonholder.GetComponent<butbutscript>().formoney = allthetext2[i];
+			buybuttonholder.GetComponent<butbutscript>().forcoins = allthetext1[i];
+			buybuttonholder.GetComponent<butbutscript>().my_id=alltheitem_ids[i];
+			buybuttonholder.gameObject.name = "Coins "+i;
+			buybuttonholder.gameObject.AddComponent<SpriteRenderer>().sprite = buy_button;
+			buybuttonholder.gameObject.GetComponent<SpriteRenderer>().sortingOrder = 10;
+			Destroy(buybuttontemplate.gameObject);
 
 		}
 

@@ -16,15 +16,15 @@ public class DragRigidBody2D : MonoBehaviour {
 	public float angularDrag=5f;
 	
 	void  FixedUpdate (){
-		Vector2 tt = transform.position;
-		tt.x = position;
-		transform.position = tt;
+		Vector2 pos = transform.position;
+		pos.x = position;
+		transform.position = pos;
 	}
 
 	void Update (){
-		Vector2 tt = transform.position;
-		tt.x = position;
-		transform.position = tt;
+		Vector2 pos = transform.position;
+		pos.x = position;
+		transform.position = pos;
 		if (!Input.GetMouseButtonDown(0))
 			return;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 public class colliderdisable : MonoBehaviour {
 
     public TextMesh timerr;
-    int i;
+    int frozen;
 	// Use this for initialization
 	void Start () {
 	
@@ -14,12 +14,12 @@ public class colliderdisable : MonoBehaviour {
         if (timerr.text != string.Empty)
         {
             rigidbody.constraints = RigidbodyConstraints.FreezeAll;
-            i = 1;
+            frozen = 1;
         }
         else {
-            if (i == 1)
+            if (frozen == 1)
             {
-                i = 0;
+                frozen = 0;
                 rigidbody.constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
             }
         }

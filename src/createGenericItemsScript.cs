@@ -78,20 +78,20 @@ public class createGenericItemsScript : MonoBehaviour {
 			Transform newimage;
 			// A blank object serves as the template for Instantiate; the template is destroyed at
 			// the end of this block so no empty object is left behind.
-			Transform spriterenden=new GameObject().transform;
-			newimage=(Instantiate (spriterenden, new Vector3 (moveposition*j,imgplace.position.y, 0), Quaternion.identity) as Transform);
+			Transform imagetemplate=new GameObject().transform;
+			newimage=(Instantiate (imagetemplate, new Vector3 (moveposition*j,imgplace.position.y, 0), Quaternion.identity) as Transform);
 			newimage.parent=this.transform;
 			// Set after parenting so the offset is relative to this object.
 			newimage.localPosition= new Vector3(moveposition*j,imgplace.localPosition.y,0);
 			newimage.gameObject.name="Image"+j;
 			newimage.gameObject.AddComponent<SpriteRenderer>();
 			newimage.gameObject.GetComponent<SpriteRenderer>().sprite=alltheimages[j];
-			Destroy(spriterenden.gameObject);
+			Destroy(imagetemplate.gameObject);
 			
 			
 			Transform text1;
-			Transform text1render=new GameObject().transform;
-			text1=(Instantiate (text1render, text1place.transform.localPosition, Quaternion.identity) as Transform);
+			Transform text1template=new GameObject().transform;
+			text1=(Instantiate (text1template, text1place.transform.localPosition, Quaternion.identity) as Transform);
 			text1.parent=this.transform;
 			text1.localPosition= new Vector3(moveposition*j,text1place.localPosition.y,text1place.localPosition.z);
 			text1.gameObject.AddComponent<TextMesh>();
@@ -103,12 +103,12 @@ public class createGenericItemsScript : MonoBehaviour {
 			text1.GetComponent<MeshRenderer>().material=font_mat;
 			text1.GetComponent<TextMesh>().text=allthetext1[j];
 			text1.gameObject.name="Items"+j+"text1";
-			Destroy(text1render.gameObject);
+			Destroy(text1template.gameObject);
 			
 			
 			Transform text2;
-			Transform text2render=new GameObject().transform;
-			text2=(Instantiate (text2render, text2place.transform.localPosition, Quaternion.identity) as Transform);
+			Transform text2template=new GameObject().transform;
+			text2=(Instantiate (text2template, text2place.transform.localPosition, Quaternion.identity) as Transform);
 			text2.parent=this.transform;
 			text2.localPosition= new Vector3(moveposition*j,text2place.localPosition.y,text2place.localPosition.z);
 			text2.gameObject.AddComponent<TextMesh>();
@@ -122,23 +122,23 @@ public class createGenericItemsScript : MonoBehaviour {
 			// Concatenating with an empty string turns the int price into text.
 			text2.GetComponent<TextMesh>().text=""+allthetext2[j];
 			text2.gameObject.name="Items"+j+"text2";
-			Destroy(text2render.gameObject);
+			Destroy(text2template.gameObject);
 			
 			//Make Hitboxes
-			Transform clicket;
-			Transform clicketrender=new GameObject().transform;
-			clicket=(Instantiate (clicketrender, new Vector3 (moveposition*j,buyplace.position.y, 0), Quaternion.identity) as Transform);
-			clicket.parent=this.transform;
-			clicket.localPosition= new Vector3(moveposition*j,buyplace.localPosition.y,0);
-			clicket.gameObject.AddComponent<BoxCollider>();
-			clicket.gameObject.GetComponent<BoxCollider>().size=new Vector3(4.39f,1.45f,1f);
-			clicket.gameObject.AddComponent<butbutscript>();
-			clicket.gameObject.GetComponent<butbutscript>().text_assosiated=text2;
-			clicket.gameObject.GetComponent<butbutscript>().buttonnumber=j;
+			Transform buybutton;
+			Transform buybuttontemplate=new GameObject().transform;
+			buybutton=(Instantiate (buybuttontemplate, new Vector3 (moveposition*j,buyplace.position.y, 0), Quaternion.identity) as Transform);
+			buybutton.parent=this.transform;
+			buybutton.localPosition= new Vector3(moveposition*j,buyplace.localPosition.y,0);
+			buybutton.gameObject.AddComponent<BoxCollider>();
+			buybutton.gameObject.GetComponent<BoxCollider>().size=new Vector3(4.39f,1.45f,1f);
+			buybutton.gameObject.AddComponent<butbutscript>();
+			buybutton.gameObject.GetComponent<butbutscript>().text_assosiated=text2;
+			buybutton.gameObject.GetComponent<butbutscript>().buttonnumber=j;
 			// The name doubles as the PlayerPrefs key, so a saved purchase is tracked per item
 			// index and per loaded level, e.g. "Buy 2 " plus the level name.
-			clicket.gameObject.name="Buy "+j+" "+Application.loadedLevelName;
-			clicket.gameObject.AddComponent<SpriteRenderer>().sprite=buy_button;
+			buybutton.gameObject.name="Buy "+j+" "+Application.loadedLevelName;
+			buybutton.gameObject.AddComponent<SpriteRenderer>().sprite=buy_button;
 			// Rebuyable items stay enabled whatever is saved.
 			if(canbuyagain[j])
 			{
@@ -146,12 +146,12 @@ public class createGenericItemsScript : MonoBehaviour {
 			else
 			{
 				//Already bought
-				if(PlayerPrefs.GetInt(clicket.gameObject.name)==1)
+				if(PlayerPrefs.GetInt(buybutton.gameObject.name)==1)
 				{
 					// Turning off the collider stops clicks, and the alpha of 0.2 shows the button
 					// as dimmed.
-					clicket.gameObject.GetComponent<BoxCollider>().enabled=false;
-					clicket.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f, 1f, 1f, 0.2f);
+					buybutton.gameObject.GetComponent<BoxCollider>().enabled=false;
+					buybutton.gameObject.GetComponent<SpriteRenderer>().color=new Color(1f, 1f, 1f, 0.2f);
 				}
 			}
 			
@@ -159,7 +159,7 @@ public class createGenericItemsScript : MonoBehaviour {
 			
 			
 			
-			Destroy(clicketrender.gameObject);
+			Destroy(buybuttontemplate.gameObject);
 			
 			
 		}

@@ -8,7 +8,7 @@ public class numberchecking2 : MonoBehaviour {
 
     public static bool timestarted;
 
-    float maintimer,maintimer1,maintimeremainder;
+    float maintimer,maintimerminutes,maintimeremainder;
     public static int score;
     bool timer1start;
     float timecalc, timernext;
@@ -30,21 +30,21 @@ public class numberchecking2 : MonoBehaviour {
     {
         totalcoins.text = PlayerPrefs.GetInt("remainingcoins").ToString("f0");
 
-        if (maintimer1 < 0f)
+        if (maintimerminutes < 0f)
         {
             maintimertext.text = "00:00";
             Application.LoadLevel("ExitScene");
         }
         
-        maintimer1 = Mathf.Floor(maintimer / 60);
+        maintimerminutes = Mathf.Floor(maintimer / 60);
         maintimeremainder = Mathf.Floor(maintimer%60);
 
         if (maintimeremainder < 10)
         {
-            maintimertext.text = maintimer1.ToString("f0") + ":0" + maintimeremainder.ToString("f0");
+            maintimertext.text = maintimerminutes.ToString("f0") + ":0" + maintimeremainder.ToString("f0");
         }
         else {
-            maintimertext.text = maintimer1.ToString("f0") + ":" + maintimeremainder.ToString("f0");
+            maintimertext.text = maintimerminutes.ToString("f0") + ":" + maintimeremainder.ToString("f0");
         }
         maintimer -= Time.deltaTime;
         if ( timerr1.text != string.Empty && timerr2.text != string.Empty && timerr3.text != string.Empty)
